@@ -1,0 +1,16 @@
+using UnityEngine;
+
+public partial class Parallax : MonoBehaviour {
+
+	
+	public Parallax()
+	{
+		speed = 0.5f;
+		offset = new Vector2(0.0f, 0.0f);
+	}
+	void Update () {
+		// The offset grows without bound, and the texture repeats only if its wrap mode is Repeat.
+		offset.x = start + Time.time * speed;
+		renderer.material.mainTextureOffset = offset;
+	}
+}
