@@ -2,7 +2,8 @@ using UnityEngine;
 
 public partial class Parallax : MonoBehaviour {
 
-	
+	public float speed, start;
+	Vector2 offset;
 	public Parallax()
 	{
 		speed = 0.5f;

@@ -2,8 +2,8 @@ using UnityEngine;
 
 public partial class Plattform : MonoBehaviour {
 
-	
-	
+	float speed, width, height;
+	Vector2 newPos;
 	public Plattform()
 	{
 		speed = 0.1f;

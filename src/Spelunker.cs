@@ -2,6 +2,10 @@ using UnityEngine;
 
 public partial class Spelunker : MonoBehaviour
 {
+	int MAXJUMPS, jumps;
+	bool released;
+	float height;
+	Animator anim;
 
 	// Use this for initialization
 	
