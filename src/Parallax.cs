@@ -7,7 +7,7 @@ public partial class Parallax : MonoBehaviour {
 	public Parallax()
 	{
 		speed = 0.5f;
-		offset = new Vector2(0.0f, 0.0f);
+		offset = Vector2.zero;
 	}
 	void Update () {
 		// The offset grows without bound, and the texture repeats only if its wrap mode is Repeat.
